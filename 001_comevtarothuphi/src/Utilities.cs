@@ -64,20 +64,19 @@ namespace com.evtaro.thuphi
                 Log.WriteLog(string.Format("length:{0}", length));
                 if (length < 0)
                     throw new Exception("INVALID_CONTENT");
-                var content = new StringBuilder();
-                using (var sr = new System.IO.StreamReader(stdin))
+                var content = new System.IO.MemoryStream();
                 {
-                    var chunk = new char[4096];
+                    var chunk = new byte[4096];
                     int remaining = length;
                     int read;
-                    while (remaining > 0 && (read = sr.Read(chunk, 0, Math.Min(chunk.Length, remaining))) > 0)
+                    while (remaining > 0 && (read = stdin.Read(chunk, 0, Math.Min(chunk.Length, remaining))) > 0)
                     {
-                        content.Append(chunk, 0, read);
+                        content.Write(chunk, 0, read);
                         remaining -= read;
                     }
 
                 }
-                string text = content.ToString();
+                string text = Encoding.UTF8.GetString(content.ToArray());
                 Log.WriteLog(string.Format("content:{0}", text));
 
                 Log.WriteLog("\nParse\n");

@@ -1,5 +1,6 @@
 namespace com.garreria.ics.schemas.v1.invoice.create {
     using System.Xml.Serialization;
+    using com.garreria.ics.schemas.v1.invoice.message;
     
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.34230")]

@@ -36,6 +36,30 @@ namespace com.garreria.ics.schemas.v1.invoice.message
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.w3.org/2000/09/xmldsig#")]
+    public partial class DigestMethod : EntityBase<DigestMethod>
+    {
+        
+        private string _algorithm;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public virtual string Algorithm
+        {
+            get
+            {
+                return this._algorithm;
+            }
+            set
+            {
+                this._algorithm = value;
+            }
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.34230")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.w3.org/2000/09/xmldsig#")]
     public partial class Reference : EntityBase<Reference>
     {
         
