@@ -100,6 +100,8 @@ public class HostTests
         Json unregistered = Send(SignRequest(TwoItems(), "0123456789"));
         Assert.Equal("ERROR", unregistered.Result);
         Assert.Equal("CERT_REGISTER_NOT_EXIST", unregistered.Note);
+        // An item that cannot be signed fails the whole request.
+        Assert.Equal("CERT_CANCEL", Send(SignRequest(new List<ToKhaiKy> { new ToKhaiKy { Content = "not xml" } }, StoreSerial())).Note);
         Environment.SetEnvironmentVariable("CERT_SELECT_SERIAL", "00");
         try
         {
@@ -122,6 +124,8 @@ public class HostTests
         Assert.Equal(cert.Issuer, json.cksRegister.CKS_ISSUER);
         Assert.True(json.cksRegister.CKS_VALIDFROM < DateTime.Now && DateTime.Now < json.cksRegister.CKS_VALIDTO);
 
+        // A branch's 13-character tax code matches on its first ten characters.
+        Assert.NotNull(Send(new Json { cksRegister = new CKS_REGISTER(), TaxCode = "0102030405-001", cksRequiredMatch = 1 }).cksRegister.CKS_CERT);
         Json other = Send(new Json { cksRegister = new CKS_REGISTER(), TaxCode = "0999999999", cksRequiredMatch = 1 });
         Assert.Equal("CERT_NOTMATCH", other.Note);
     }
