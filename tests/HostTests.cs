@@ -4,6 +4,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Security.Cryptography.X509Certificates;
 using System.Text;
+using System.Threading.Tasks;
 using System.Xml;
 using com.evtaro.thuphi;
 using Newtonsoft.Json;
@@ -15,6 +16,7 @@ public class HostTests
 {
     static readonly string Exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "com.evtaro.thuphi.exe");
     const string Garbled = "{\"data\":\"{\\\"data\\\":\\\"not compressed\\\"}\"}";
+    const string Invalid = "{\"data\":\"{\\\"Result\\\":\\\"ERROR\\\",\\\"Note\\\":\\\"INVALID_CONTENT\\\"}\"}";
 
     static string StoreSerial()
     {
@@ -61,15 +63,21 @@ public class HostTests
                 stdin.Write(BitConverter.GetBytes(bytes.Length), 0, 4);
                 stdin.Write(bytes, 0, bytes.Length);
             }
+            stdin.Flush();
+            // As the browser does, stdin stays open until an answer has come for each message.
+            BinaryReader stdout = new BinaryReader(host.StandardOutput.BaseStream);
+            Task<List<string>> reading = Task.Run(() =>
+            {
+                List<string> answers = new List<string>();
+                foreach (string message in messages)
+                    answers.Add(Encoding.UTF8.GetString(stdout.ReadBytes(stdout.ReadInt32())));
+                return answers;
+            });
+            bool answered = reading.Wait(60000);
             stdin.Close();
-            MemoryStream output = new MemoryStream();
-            host.StandardOutput.BaseStream.CopyTo(output);
+            Assert.True(answered);
             Assert.True(host.WaitForExit(60000));
-            byte[] all = output.ToArray();
-            List<string> answers = new List<string>();
-            for (int at = 0; at < all.Length; at += 4 + BitConverter.ToInt32(all, at))
-                answers.Add(Encoding.UTF8.GetString(all, at + 4, BitConverter.ToInt32(all, at)));
-            return answers;
+            return reading.Result;
         }
     }
 
@@ -77,6 +85,8 @@ public class HostTests
     public void HandshakeIsAnsweredOk()
     {
         Assert.Equal(new[] { "{\"data\":\"OK\"}" }, RunHost(Exe, Path.GetTempPath(), "{\"data\":\"TEST\"}"));
+        // A frame's length counts bytes: a message with multi-byte characters is read to its end and answered.
+        Assert.Equal(new[] { Invalid }, RunHost(Exe, Path.GetTempPath(), Garbled.Replace("not", "chưa")));
     }
 
     [Fact]
@@ -100,6 +110,10 @@ public class HostTests
         Json unregistered = Send(SignRequest(TwoItems(), "0123456789"));
         Assert.Equal("ERROR", unregistered.Result);
         Assert.Equal("CERT_REGISTER_NOT_EXIST", unregistered.Note);
+        Json otherTaxCode = SignRequest(TwoItems(), StoreSerial());
+        otherTaxCode.TaxCode = "0999999999";
+        otherTaxCode.cksRequiredMatch = 1;
+        Assert.Equal("CERT_NOTMATCH", Send(otherTaxCode).Note);
         // An item that cannot be signed fails the whole request.
         Assert.Equal("CERT_CANCEL", Send(SignRequest(new List<ToKhaiKy> { new ToKhaiKy { Content = "not xml" } }, StoreSerial())).Note);
         Environment.SetEnvironmentVariable("CERT_SELECT_SERIAL", "00");
@@ -166,8 +180,7 @@ public class HostTests
         File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Newtonsoft.Json.dll"), Path.Combine(dir, "Newtonsoft.Json.dll"));
         File.WriteAllText(exe + ".config", "<configuration><appSettings><add key=\"isLog\" value=\"" + isLog + "\" /></appSettings></configuration>");
         // Two frames in one input: each is answered.
-        string error = "{\"data\":\"{\\\"Result\\\":\\\"ERROR\\\",\\\"Note\\\":\\\"INVALID_CONTENT\\\"}\"}";
-        Assert.Equal(new[] { error, error }, RunHost(exe, dir, Garbled, Garbled));
+        Assert.Equal(new[] { Invalid, Invalid }, RunHost(exe, dir, Garbled, Garbled));
         Assert.Equal(written, File.Exists(Path.Combine(dir, "debug.txt")));
         Assert.Equal(written, File.Exists(Path.Combine(dir, "error.txt")));
         Directory.Delete(dir, true);

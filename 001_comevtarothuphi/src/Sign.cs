@@ -24,6 +24,7 @@ namespace com.evtaro.thuphi
             store.Open(OpenFlags.OpenExistingOnly);
             X509Certificate2Collection collection = (X509Certificate2Collection)store.Certificates;
             X509Certificate2Collection fcollection = (X509Certificate2Collection)collection.Find(X509FindType.FindByTimeValid, DateTime.Now, false);
+            store.Close();
             if (!(fcollection.Count > 0))
                 throw new Exception("NO_CERT");
             X509Certificate2Collection scollection = X509Certificate2UI.SelectFromCollection(fcollection, "Danh sách chữ ký số", "Chọn chữ ký số để đăng ký sử dụng trên hệ thống thu phí.", X509SelectionFlag.SingleSelection);
@@ -57,6 +58,7 @@ namespace com.evtaro.thuphi
                 store.Open(OpenFlags.OpenExistingOnly);
                 X509Certificate2Collection collection = (X509Certificate2Collection)store.Certificates;
                 X509Certificate2Collection fcollection = (X509Certificate2Collection)collection.Find(X509FindType.FindByTimeValid, DateTime.Now, false);
+                store.Close();
                 if (!(fcollection.Count > 0))
                     throw new Exception("NO_CERT");
                 X509Certificate2Collection scollection = X509Certificate2UI.SelectFromCollection(fcollection, "Danh sách chữ ký số", "Chọn chữ ký số để thực hiện ký tờ khai nộp phí", X509SelectionFlag.SingleSelection);
@@ -133,7 +135,7 @@ namespace com.evtaro.thuphi
             else
             {
                 List<ToKhaiKy> soloToKhaiKies = new List<ToKhaiKy>();
-                Signature signature = GetCertificate(json.TaxCode, json.lstSerialCks);
+                Signature signature = GetCertificate(json.TaxCode, json.lstSerialCks, json.cksRequiredMatch);
                 foreach (ToKhaiKy item in lstToKhai)
                 {
                     try
