@@ -125,8 +125,7 @@ namespace com.evtaro.thuphi
                     Log.WriteLog(value);
                     if (json.Result != "ERROR")
                     {
-                        string strCompress = ZipData.CompressString(content);
-                        Utilities.Write(strCompress);
+                        Utilities.Write(ZipData.CompressString(content));
                     }
                     else
                         Utilities.Write(string.Format("{{\"Result\":\"{0}\",\"Note\":\"{1}\"}}", json.Result, json.Note));

@@ -37,8 +37,7 @@ namespace com.evtaro.thuphi
                 throw new Exception("CERT_NOTMATCH");
 
             DateTime eDate = DateTime.Parse(cert.GetExpirationDateString());
-            DateTime now = DateTime.Now;
-            if (eDate < now)
+            if (eDate < DateTime.Now)
                 throw new Exception("CERT_EXPIRED");
 
             CKS_REGISTER cksregister = new CKS_REGISTER();
@@ -71,8 +70,7 @@ namespace com.evtaro.thuphi
                     throw new Exception("CERT_NOTMATCH");
 
                 DateTime eDate = DateTime.Parse(cert.GetExpirationDateString());
-                DateTime now = DateTime.Now;
-                if (eDate < now)
+                if (eDate < DateTime.Now)
                     throw new Exception("CERT_EXPIRED");
                 if (lstSerialCks == null)
                 {
@@ -81,8 +79,7 @@ namespace com.evtaro.thuphi
 
                 if (!lstSerialCks.Contains("CKS-THUPHI-DRAVOVAN-EVTARO-SERIAL"))
                 {
-                    string serial = scollection[0].SerialNumber;
-                    if (!lstSerialCks.Contains(serial))
+                    if (!lstSerialCks.Contains(scollection[0].SerialNumber))
                     {
                         throw new Exception("CERT_REGISTER_NOT_EXIST");
                     }
@@ -150,8 +147,7 @@ namespace com.evtaro.thuphi
                             Log.WriteLog("Sign Manifest");
                             XmlDocument xmlManifest = new XmlDocument();
                             xmlManifest.LoadXml(item.Manifest);
-                            string strManifest = SignE(xmlManifest, signature.Certificate, Uri, signer);
-                            item.Manifest = strManifest;
+                            item.Manifest = SignE(xmlManifest, signature.Certificate, Uri, signer);
                         }
 
                         item.Content = strContent;
@@ -192,14 +188,12 @@ namespace com.evtaro.thuphi
                 Reference reference = new Reference(uri);
                 reference.AddTransform(new XmlDsigEnvelopedSignatureTransform());
 
-                XmlDsigC14NTransform envelopedSignatureTransform = new XmlDsigC14NTransform();
-                reference.AddTransform(envelopedSignatureTransform);
+                reference.AddTransform(new XmlDsigC14NTransform());
 
 
                 Reference reference2 = new Reference("#AMadeUpTimeStamp");
                 reference2.AddTransform(new XmlDsigEnvelopedSignatureTransform());
-                XmlDsigC14NTransform envelopedSignatureTransform2 = new XmlDsigC14NTransform();
-                reference2.AddTransform(envelopedSignatureTransform2);
+                reference2.AddTransform(new XmlDsigC14NTransform());
                 signedXml.AddReference(reference);
                 signedXml.Signature.Id = signer;
                 signedXml.ComputeSignature();
@@ -234,8 +228,7 @@ namespace com.evtaro.thuphi
                
                 Reference reference2 = new Reference("#AMadeUpTimeStamp");
                 reference2.AddTransform(new XmlDsigEnvelopedSignatureTransform());
-                XmlDsigC14NTransform envelopedSignatureTransform2 = new XmlDsigC14NTransform();
-                reference2.AddTransform(envelopedSignatureTransform2);
+                reference2.AddTransform(new XmlDsigC14NTransform());
                 signedXml.AddReference(reference);
                 signedXml.Signature.Id = "";
                 signedXml.ComputeSignature();

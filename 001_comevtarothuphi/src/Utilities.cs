@@ -114,8 +114,7 @@ namespace com.evtaro.thuphi
         {
             try
             {
-                Json json = JsonConvert.DeserializeObject<Json>(data);
-                return json;
+                return JsonConvert.DeserializeObject<Json>(data);
             }
             catch
             {
