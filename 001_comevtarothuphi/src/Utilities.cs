@@ -65,16 +65,13 @@ namespace com.evtaro.thuphi
                 if (length < 0)
                     throw new Exception("INVALID_CONTENT");
                 var content = new System.IO.MemoryStream();
+                var chunk = new byte[4096];
+                int remaining = length;
+                int read;
+                while (remaining > 0 && (read = stdin.Read(chunk, 0, Math.Min(chunk.Length, remaining))) > 0)
                 {
-                    var chunk = new byte[4096];
-                    int remaining = length;
-                    int read;
-                    while (remaining > 0 && (read = stdin.Read(chunk, 0, Math.Min(chunk.Length, remaining))) > 0)
-                    {
-                        content.Write(chunk, 0, read);
-                        remaining -= read;
-                    }
-
+                    content.Write(chunk, 0, read);
+                    remaining -= read;
                 }
                 string text = Encoding.UTF8.GetString(content.ToArray());
                 Log.WriteLog(string.Format("content:{0}", text));
